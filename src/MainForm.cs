@@ -397,6 +397,8 @@ namespace XbmcMediaMove
             TaskForm frm = new TaskForm(lsvTaskList.SelectedIndices[0], false);
             if (frm.ShowDialog() == DialogResult.OK)
             {
+                // The dialog builds the task as active; an edit keeps the state of its check box.
+                frm.CurrentTask.IsActive = lsvTaskList.Items[lsvTaskList.SelectedIndices[0]].Checked;
                 AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]] = frm.CurrentTask;
                 lsvTaskList.Items[lsvTaskList.SelectedIndices[0]].SubItems[Common.TASK_NAME_COLUMN_INDEX].Text = frm.CurrentTask.Name;
                 mblnSettingsHasChanged = true;
