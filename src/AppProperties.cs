@@ -1,4 +1,5 @@
 using System.IO;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace XbmcMediaMove
@@ -20,9 +21,10 @@ namespace XbmcMediaMove
                 {
                     if (File.Exists(mstrFullPathFileName))
                     {
-                        using (FileStream objStream = File.OpenRead(mstrFullPathFileName))
+                        // Read by an XmlReader, which keeps a text made only of spaces (a replacement's).
+                        using (XmlReader objReader = XmlReader.Create(mstrFullPathFileName))
                         {
-                            mobjDefault = (T)new XmlSerializer(typeof(T)).Deserialize(objStream);
+                            mobjDefault = (T)new XmlSerializer(typeof(T)).Deserialize(objReader);
                         }
                     }
                     else mobjDefault = new T();

@@ -85,6 +85,7 @@ namespace XbmcMediaMove
                 {
                     using (IArchive objArchive = ArchiveFactory.Open(strFile))
                     {
+                        Directory.CreateDirectory(strTempFolder);
                         objArchive.WriteToDirectory(strTempFolder, new ExtractionOptions { ExtractFullPath = true, Overwrite = true });
                     }
                     colTempFolder.Add(strTempFolder);
