@@ -12,13 +12,18 @@ namespace XbmcMediaMove
         // Methods
         public AboutForm()
         {
+            this.InitializeComponent();
+            this.lblAppName.Text = Common.APP_NAME + " " + Common.APP_VERSION_STR;
+        }
+
+        private void InitializeComponent()
+        {
             this.lblAppName = new Label();
             this.btnOk = new Button();
             this.lblAppName.AutoSize = true;
             this.lblAppName.Font = new Font("Microsoft Sans Serif", 12f, FontStyle.Bold);
             this.lblAppName.Location = new Point(12, 12);
             this.lblAppName.Name = "lblAppName";
-            this.lblAppName.Text = Common.APP_NAME + " " + Common.APP_VERSION_STR;
             this.btnOk.DialogResult = DialogResult.OK;
             this.btnOk.Location = new Point(117, 50);
             this.btnOk.Name = "btnOk";

@@ -14,18 +14,28 @@ namespace XbmcMediaMove
         // Methods
         public NewVersionForm(double dblNewVersion, string strLink)
         {
+            this.InitializeComponent();
+            this.lblNewVersion.Text = string.Format(Common.FORMAT_NEW_VERSION, Common.APP_NAME, dblNewVersion.ToString().Replace(",", "."));
+            this.lblLink.Text = strLink;
+        }
+
+        private void lblLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            Process.Start(this.lblLink.Text);
+        }
+
+        private void InitializeComponent()
+        {
             this.lblNewVersion = new Label();
             this.lblLink = new LinkLabel();
             this.btnOk = new Button();
             this.lblNewVersion.AutoSize = true;
             this.lblNewVersion.Location = new Point(12, 12);
             this.lblNewVersion.Name = "lblNewVersion";
-            this.lblNewVersion.Text = string.Format(Common.FORMAT_NEW_VERSION, Common.APP_NAME, dblNewVersion.ToString().Replace(",", "."));
             this.lblLink.AutoSize = true;
             this.lblLink.Location = new Point(12, 35);
             this.lblLink.Name = "lblLink";
-            this.lblLink.Text = strLink;
-            this.lblLink.LinkClicked += (sender, e) => Process.Start(strLink);
+            this.lblLink.LinkClicked += new LinkLabelLinkClickedEventHandler(this.lblLink_LinkClicked);
             this.btnOk.DialogResult = DialogResult.OK;
             this.btnOk.Location = new Point(297, 62);
             this.btnOk.Name = "btnOk";
