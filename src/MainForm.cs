@@ -56,9 +56,9 @@ namespace XbmcMediaMove
             if (AppProperties<FormSettings>.Settings.Default.FormLocation.X >= 0 && AppProperties<FormSettings>.Settings.Default.FormLocation.Y >= 0) this.Location = AppProperties<FormSettings>.Settings.Default.FormLocation;
             // The designer size is kept as the default before any saved size is applied.
             Common.DEFAULT_FORM_SIZE = this.Size;
-            // A saved size is applied when both sides are at least -1; the form's MinimumSize
-            // still limits what takes effect.
-            if (AppProperties<FormSettings>.Settings.Default.FormSize.Width >= -1 && AppProperties<FormSettings>.Settings.Default.FormSize.Height >= -1)
+            // A saved size is applied only when both sides are non-negative, like the location;
+            // the form's MinimumSize still limits what takes effect.
+            if (AppProperties<FormSettings>.Settings.Default.FormSize.Width >= 0 && AppProperties<FormSettings>.Settings.Default.FormSize.Height >= 0)
             {
                 this.Width = AppProperties<FormSettings>.Settings.Default.FormSize.Width;
                 this.Height = AppProperties<FormSettings>.Settings.Default.FormSize.Height;

@@ -171,6 +171,13 @@ namespace XbmcMediaMove.Tests
             Assert.Equal(new[] { true, false }, TaskList(frmNext).Items.Cast<ListViewItem>().Select(objItem => objItem.Checked));
             Assert.Equal(new System.Drawing.Point(30, 40), frmNext.Location);
             Assert.Equal(new System.Drawing.Size(600, 400), frmNext.Size);
+
+            // A size stored as -1, like an unset location, keeps the designer size.
+            frmNext.Close();
+            AppProperties<FormSettings>.Settings.Default.FormSize = new System.Drawing.Size(-1, -1);
+            AppProperties<FormSettings>.Settings.Save();
+            Restart();
+            Assert.Equal(Common.DEFAULT_FORM_SIZE, ShowMainForm().Size);
         }
 
         [Fact]
