@@ -515,35 +515,40 @@ namespace XbmcMediaMove
                 List<string> lstNewList = new List<string>();
                 List<string> lstTempPath = new List<string>();
 
-                // Find archives and extract them
-                if (AppProperties<Settings>.Settings.Default.ExtractArchives)
+                try
                 {
-                    foreach (string sPath in AppProperties<Settings>.Settings.Default.SourcePathList)
+                    // Find archives and extract them
+                    if (AppProperties<Settings>.Settings.Default.ExtractArchives)
                     {
-                        Processing.ExtractArchiveFiles(sPath, ref lstOldList, ref lstNewList, ref lstTempPath);
+                        foreach (string sPath in AppProperties<Settings>.Settings.Default.SourcePathList)
+                        {
+                            Processing.ExtractArchiveFiles(sPath, ref lstOldList, ref lstNewList, ref lstTempPath);
+                        }
+                    }
+
+                    // Merge temp folders
+                    IEnumerable<string> lstFinalSourcePath = lstTempPath.Union(AppProperties<Settings>.Settings.Default.SourcePathList);
+
+                    if (Processing.ExecuteTask(AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]], lstFinalSourcePath.ToList()))
+                    {
+                        MessageBox.Show("Execution done!", string.Format("Task: {0}", AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]].Name), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    }
+                    else
+                    {
+                        MessageBox.Show("Execution failed! See log for more informations.", string.Format("Task: {0}", AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]].Name), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
-
-                // Merge temp folders
-                IEnumerable<string> lstFinalSourcePath = lstTempPath.Union(AppProperties<Settings>.Settings.Default.SourcePathList);
-
-                if (Processing.ExecuteTask(AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]], lstFinalSourcePath.ToList()))
+                finally
                 {
-                    MessageBox.Show("Execution done!", string.Format("Task: {0}", AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]].Name), MessageBoxButtons.OK, MessageBoxIcon.Information);
-
-                    // Cleanup
+                    // Cleanup, also when the task failed or threw
                     foreach (string delPath in lstTempPath)
                     {
                         if (Directory.Exists(delPath)) Directory.Delete(delPath, true);
                     }
-                }
-                else
-                {
-                    MessageBox.Show("Execution failed! See log for more informations.", string.Format("Task: {0}", AppProperties<Settings>.Settings.Default.TaskList[lsvTaskList.SelectedIndices[0]].Name), MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
 
-                lsvTaskList.Enabled = true;
-                this.Cursor = Cursors.Arrow;
+                    lsvTaskList.Enabled = true;
+                    this.Cursor = Cursors.Arrow;
+                }
             }
         }
 

@@ -46,46 +46,51 @@ namespace XbmcMediaMove
                         List<string> colTempFolderList = new List<string>();
                         IEnumerable<FileDirInfo> colSourceFileDir = new List<FileDirInfo>();
 
-                        //Extract archive files if required.
-                        if (AppProperties<Settings>.Settings.Default.ExtractArchives)
+                        try
                         {
-                            foreach (string strPath in AppProperties<Settings>.Settings.Default.SourcePathList)
+                            //Extract archive files if required.
+                            if (AppProperties<Settings>.Settings.Default.ExtractArchives)
                             {
-                                Processing.ExtractArchiveFiles(strPath, ref colExtractedFolder,
-                                    ref colExcludedFile, ref colTempFolderList);
+                                foreach (string strPath in AppProperties<Settings>.Settings.Default.SourcePathList)
+                                {
+                                    Processing.ExtractArchiveFiles(strPath, ref colExtractedFolder,
+                                        ref colExcludedFile, ref colTempFolderList);
+                                }
                             }
+
+                            // This is a deferred query, evaluated in TaskList order when the loop
+                            // below runs.
+                            IEnumerable<Task> colActiveTask = from objTask in AppProperties<Settings>.Settings.Default.TaskList
+                                                              where objTask.IsActive == true
+                                                              select objTask;
+                            // Union drops a path listed twice. Temp folders are merged in so that
+                            // unpacked files are gathered together with the source files.
+                            IEnumerable<string> colAllFilesToCheck = (colTempFolderList.Union(AppProperties<Settings>.Settings.Default.SourcePathList));
+                            colSourceFileDir = Processing.GetAllFilesFromPaths(colAllFilesToCheck.ToList());
+
+                            foreach (Task objTask in colActiveTask)
+                            {
+                                Common.WriteToLog(string.Format(Common.EXEC_TASK_MSG, objTask.Name), LogLevel.Low);
+                                // The collection is passed by reference, so each task sees it as left
+                                // by the previous task. The order of tasks in TaskList therefore
+                                // matters.
+                                Processing.ExecuteTask(objTask, ref colSourceFileDir);
+                            }
+
+                            //Filter out files that were not compatible.
+                            colSourceFileDir = (from objFileDir in colSourceFileDir
+                                                where colExcludedFile.Contains(objFileDir.File.FullName) == false
+                                                select objFileDir);
                         }
-
-                        // This is a deferred query, evaluated in TaskList order when the loop
-                        // below runs.
-                        IEnumerable<Task> colActiveTask = from objTask in AppProperties<Settings>.Settings.Default.TaskList
-                                                          where objTask.IsActive == true
-                                                          select objTask;
-                        // Union drops a path listed twice. Temp folders are merged in so that
-                        // unpacked files are gathered together with the source files.
-                        IEnumerable<string> colAllFilesToCheck = (colTempFolderList.Union(AppProperties<Settings>.Settings.Default.SourcePathList));
-                        colSourceFileDir = Processing.GetAllFilesFromPaths(colAllFilesToCheck.ToList());
-
-                        foreach (Task objTask in colActiveTask)
+                        finally
                         {
-                            Common.WriteToLog(string.Format(Common.EXEC_TASK_MSG, objTask.Name), LogLevel.Low);
-                            // The collection is passed by reference, so each task sees it as left
-                            // by the previous task. The order of tasks in TaskList therefore
-                            // matters.
-                            Processing.ExecuteTask(objTask, ref colSourceFileDir);
-                        }
-
-                        //Filter out files that were not compatible.
-                        colSourceFileDir = (from objFileDir in colSourceFileDir
-                                            where colExcludedFile.Contains(objFileDir.File.FullName) == false
-                                            select objFileDir);
-
-                        //Remove the temp extracted folders.
-                        foreach (string strFolder in colTempFolderList)
-                        {
-                            // Temp folders are removed recursively only after every task has run,
-                            // because the tasks read files from them.
-                            Directory.Delete(strFolder,true);
+                            //Remove the temp extracted folders.
+                            foreach (string strFolder in colTempFolderList)
+                            {
+                                // Temp folders are removed recursively only after every task has run,
+                                // or the run has failed, because the tasks read files from them.
+                                Directory.Delete(strFolder,true);
+                            }
                         }
                                             
                         //Deleting invalid files if required.
