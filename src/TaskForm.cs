@@ -70,8 +70,8 @@ namespace XbmcMediaMove
             }
             this.chkUseRegex.Checked = Common.DEFAULT_USE_REGEX;
             this.cboLocation.SelectedIndex = (int)Common.DEFAULT_LOCATION;
-            this.nudMinSize.Value = (decimal)Common.DEFAULT_MIN_SIZE;
-            this.nudMaxSize.Value = (decimal)Common.DEFAULT_MAX_SIZE;
+            this.nudMinSize.Value = Common.DEFAULT_MIN_SIZE;
+            this.nudMaxSize.Value = Common.DEFAULT_MAX_SIZE;
             // This uses the same scaling as the ValueChanged handlers: the default size times
             // 1.048, truncated to a whole number.
             this.lblMinRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(Common.DEFAULT_MIN_SIZE * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
@@ -106,9 +106,9 @@ namespace XbmcMediaMove
             // The Location enum value is used as the combo index. This relies on the values
             // running from 0 in the same order as Enum.GetNames, which filled the combo above.
             this.cboLocation.SelectedIndex = (int)AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Location;
-            this.txtFileTypes.Text = string.Join(Common.DISPLAY_SEPARATOR.ToString(), AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Types.ToArray<string>());
-            this.nudMinSize.Value = (decimal)AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MinSize;
-            this.nudMaxSize.Value = (decimal)AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MaxSize;
+            this.txtFileTypes.Text = string.Join(Common.DISPLAY_SEPARATOR.ToString(), AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Types.ToArray());
+            this.nudMinSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MinSize;
+            this.nudMaxSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MaxSize;
             this.lblMinRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MinSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
             this.lblMaxRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MaxSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
             this.txtDestinationPath.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].DestinationPath;
@@ -247,10 +247,10 @@ namespace XbmcMediaMove
             this.InitializeComponent();
             // The ranges are set before either constructor assigns values, so the defaults and
             // stored sizes are checked against the same bounds.
-            this.nudMinSize.Minimum = (decimal)Common.DEFAULT_MIN_SIZE;
-            this.nudMinSize.Maximum = (decimal)Common.DEFAULT_MAX_SIZE;
-            this.nudMaxSize.Minimum = (decimal)Common.DEFAULT_MIN_SIZE;
-            this.nudMaxSize.Maximum = (decimal)Common.DEFAULT_MAX_SIZE;
+            this.nudMinSize.Minimum = Common.DEFAULT_MIN_SIZE;
+            this.nudMinSize.Maximum = Common.DEFAULT_MAX_SIZE;
+            this.nudMaxSize.Minimum = Common.DEFAULT_MIN_SIZE;
+            this.nudMaxSize.Maximum = Common.DEFAULT_MAX_SIZE;
         }
 
         private void lblRegexReferenceGuide_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -323,11 +323,9 @@ namespace XbmcMediaMove
                 // The duplicate check compares names case-insensitively. When editing, the task's
                 // own index is skipped so it can keep its name. When duplicating, every task is
                 // checked, so the source name counts as taken.
-                if (((this.mblnForDuplicate ? Enumerable.Count(Enumerable.Where(Enumerable.Select(AppProperties<Settings>.Settings.Default.TaskList, delegate(Task item, int indx) {
-                    return new { Item = item, Index = indx };
-                }), x => x.Item.Name.ToLower() == strName.ToLower())) : Enumerable.Count(Enumerable.Where(Enumerable.Select(AppProperties<Settings>.Settings.Default.TaskList, delegate(Task item, int indx) {
-                    return new { Item = item, Index = indx };
-                }), x => ((x.Index != this.mintTaskIndex) && (x.Item.Name.ToLower() == strName.ToLower())))))) > 0)
+                if ((this.mblnForDuplicate
+                    ? AppProperties<Settings>.Settings.Default.TaskList.Select((item, indx) => new { Item = item, Index = indx }).Where(x => x.Item.Name.ToLower() == strName.ToLower()).Count()
+                    : AppProperties<Settings>.Settings.Default.TaskList.Select((item, indx) => new { Item = item, Index = indx }).Where(x => (x.Index != this.mintTaskIndex) && (x.Item.Name.ToLower() == strName.ToLower())).Count()) > 0)
                 {
                     Common.PopError(this.txtTaskName, "Invalid name", "A task with the name \"" + strName + "\" already exists (case insensitive).");
                     this.txtTaskName.Focus();
@@ -359,7 +357,7 @@ namespace XbmcMediaMove
                         {
                             // The working replacement list is handed to the new Task as is. Its
                             // order is the order in which the replacements are applied.
-                            this.CurrentTask = new Task(this.txtTaskName.Text, Common.DEFAULT_ACTIVE_STATUS, this.txtContaining.Text, this.chkUseRegex.Checked, (Location)this.cboLocation.SelectedIndex, this.txtFileTypes.Text.Replace(" ", "").Split(new string[] { Common.TYPE_SEPARATOR.ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList<string>(), Convert.ToInt32(this.nudMinSize.Value), Convert.ToInt32(this.nudMaxSize.Value), this.txtDestinationPath.Text, this.mcolTempReplacementList);
+                            this.CurrentTask = new Task(this.txtTaskName.Text, Common.DEFAULT_ACTIVE_STATUS, this.txtContaining.Text, this.chkUseRegex.Checked, (Location)this.cboLocation.SelectedIndex, this.txtFileTypes.Text.Replace(" ", "").Split(new string[] { Common.TYPE_SEPARATOR.ToString() }, StringSplitOptions.RemoveEmptyEntries).ToList(), Convert.ToInt32(this.nudMinSize.Value), Convert.ToInt32(this.nudMaxSize.Value), this.txtDestinationPath.Text, this.mcolTempReplacementList);
                             // DialogResult is set only on a fully valid save. Every failed check
                             // returns with the dialog still open.
                             this.DialogResult = DialogResult.OK;
@@ -383,18 +381,16 @@ namespace XbmcMediaMove
 
         private void txtContaining_KeyPress(object sender, KeyPressEventArgs e)
         {
-            bool flag;
+            // Setting Handled to true drops the keystroke, so characters not allowed for the
+            // current regex mode never reach the text.
             if (this.chkUseRegex.Checked)
             {
-                flag = Common.ContainsInvalidChars(e.KeyChar, Common.INVALID_CHARS_CONTAINING_REGEX, (Control)sender, "Text to find (using regex) can't contain one of these characters");
+                e.Handled = Common.ContainsInvalidChars(e.KeyChar, Common.INVALID_CHARS_CONTAINING_REGEX, (Control)sender, "Text to find (using regex) can't contain one of these characters");
             }
             else
             {
-                flag = Common.ContainsInvalidChars(e.KeyChar, Common.INVALID_CHARS_CONTAINING_NO_REGEX, (Control)sender, "Text to find (not using regex) can't contain one of these characters");
+                e.Handled = Common.ContainsInvalidChars(e.KeyChar, Common.INVALID_CHARS_CONTAINING_NO_REGEX, (Control)sender, "Text to find (not using regex) can't contain one of these characters");
             }
-            // Setting Handled to true drops the keystroke, so characters not allowed for the
-            // current regex mode never reach the text.
-            e.Handled = flag;
         }
 
         private void txtFileTypes_KeyPress(object sender, KeyPressEventArgs e)
@@ -570,10 +566,7 @@ namespace XbmcMediaMove
             this.label18.Size = new Size(0x17, 13);
             this.label18.TabIndex = 0x1b;
             this.label18.Text = "MB";
-            NumericUpDown down = this.nudMinSize;
-            int[] bits = new int[4];
-            bits[0] = 5;
-            down.Increment = new decimal(bits);
+            this.nudMinSize.Increment = new decimal(new int[] { 5, 0, 0, 0 });
             this.nudMinSize.Location = new Point(0x40, 0x3f);
             this.nudMinSize.Maximum = new decimal(new int[] { 0xf423f, 0, 0, 0 });
             this.nudMinSize.Name = "nudMinSize";
@@ -588,10 +581,7 @@ namespace XbmcMediaMove
             this.label6.Size = new Size(0x17, 13);
             this.label6.TabIndex = 40;
             this.label6.Text = "To:";
-            down = this.nudMaxSize;
-            bits = new int[4];
-            bits[0] = 5;
-            down.Increment = new decimal(bits);
+            this.nudMaxSize.Increment = new decimal(new int[] { 5, 0, 0, 0 });
             this.nudMaxSize.Location = new Point(296, 0x3f);
             this.nudMaxSize.Maximum = new decimal(new int[] { 0xf423f, 0, 0, 0 });
             this.nudMaxSize.Name = "nudMaxSize";
