@@ -511,8 +511,8 @@ namespace XbmcMediaMove
                 lsvTaskList.Enabled = false;
                 Common.WriteToLog(Common.LOG_SPACER, LogLevel.Low);
 
-                List<string> lstOldList = new List<string>();
-                List<string> lstNewList = new List<string>();
+                List<string> lstExtractedFolder = new List<string>();
+                List<string> lstExcludedFile = new List<string>();
                 List<string> lstTempPath = new List<string>();
 
                 try
@@ -522,7 +522,7 @@ namespace XbmcMediaMove
                     {
                         foreach (string sPath in AppProperties<Settings>.Settings.Default.SourcePathList)
                         {
-                            Processing.ExtractArchiveFiles(sPath, ref lstOldList, ref lstNewList, ref lstTempPath);
+                            Processing.ExtractArchiveFiles(sPath, ref lstExtractedFolder, ref lstExcludedFile, ref lstTempPath);
                         }
                     }
 

@@ -64,9 +64,9 @@ namespace XbmcMediaMove
             this.Text = "Add New Task";
             this.mintTaskIndex = Common.NEW_ITEM_INDEX;
             this.mcolTempReplacementList = new List<Replacement>();
-            foreach (string str in Enum.GetNames(typeof(Location)))
+            foreach (string strLocation in Enum.GetNames(typeof(Location)))
             {
-                this.cboLocation.Items.Add(str);
+                this.cboLocation.Items.Add(strLocation);
             }
             this.chkUseRegex.Checked = Common.DEFAULT_USE_REGEX;
             this.cboLocation.SelectedIndex = (int)Common.DEFAULT_LOCATION;
@@ -78,44 +78,44 @@ namespace XbmcMediaMove
             this.lblMaxRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(Common.DEFAULT_MAX_SIZE * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
         }
 
-        public TaskForm(int aintTastkIndex, bool blnForDuplicate)
+        public TaskForm(int aintTaskIndex, bool blnForDuplicate)
         {
             this.InitiateForm();
             // The combo must be filled before SelectedIndex is set below, or setting the index
             // would be out of range.
-            foreach (string str in Enum.GetNames(typeof(Location)))
+            foreach (string strLocation in Enum.GetNames(typeof(Location)))
             {
-                this.cboLocation.Items.Add(str);
+                this.cboLocation.Items.Add(strLocation);
             }
             this.mblnForDuplicate = blnForDuplicate;
-            this.mintTaskIndex = aintTastkIndex;
-            this.txtTaskName.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Name;
+            this.mintTaskIndex = aintTaskIndex;
+            this.txtTaskName.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Name;
             if (blnForDuplicate)
             {
-                this.Text = "Duplicate Task: " + AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Name;
+                this.Text = "Duplicate Task: " + AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Name;
                 // For a duplicate, the copied name is selected so typing replaces it. Save rejects
                 // a name that equals any existing task, including the source.
                 this.txtTaskName.SelectAll();
             }
             else
             {
-                this.Text = "Edit Task: " + AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Name;
+                this.Text = "Edit Task: " + AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Name;
             }
-            this.txtContaining.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Containing;
-            this.chkUseRegex.Checked = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].UseRegex;
+            this.txtContaining.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Containing;
+            this.chkUseRegex.Checked = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].UseRegex;
             // The Location enum value is used as the combo index. This relies on the values
             // running from 0 in the same order as Enum.GetNames, which filled the combo above.
-            this.cboLocation.SelectedIndex = (int)AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Location;
-            this.txtFileTypes.Text = string.Join(Common.DISPLAY_SEPARATOR.ToString(), AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].Types.ToArray());
-            this.nudMinSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MinSize;
-            this.nudMaxSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MaxSize;
-            this.lblMinRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MinSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
-            this.lblMaxRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].MaxSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
-            this.txtDestinationPath.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].DestinationPath;
+            this.cboLocation.SelectedIndex = (int)AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Location;
+            this.txtFileTypes.Text = string.Join(Common.DISPLAY_SEPARATOR.ToString(), AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Types.ToArray());
+            this.nudMinSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MinSize;
+            this.nudMaxSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MaxSize;
+            this.lblMinRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MinSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
+            this.lblMaxRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MaxSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
+            this.txtDestinationPath.Text = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].DestinationPath;
             // This is a new list holding the stored task's entries. Add, delete and move here
             // change only this list, so Cancel leaves the saved task's list as it was.
-            this.mcolTempReplacementList = new List<Replacement>(AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].ReplacementList);
-            foreach (Replacement replacement in AppProperties<Settings>.Settings.Default.TaskList[aintTastkIndex].ReplacementList)
+            this.mcolTempReplacementList = new List<Replacement>(AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].ReplacementList);
+            foreach (Replacement replacement in AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].ReplacementList)
             {
                 string[] items = new string[] { replacement.FromText, replacement.ToText, Common.ConvertToYesNo(replacement.UseRegex), Common.ConvertToYesNo(replacement.CaseSensitive) };
                 this.lsvReplacementList.Items.Add(new ListViewItem(items));
@@ -153,11 +153,11 @@ namespace XbmcMediaMove
 
         private void btnBrowseDestinationPath_Click(object sender, EventArgs e)
         {
-            string str = Common.BrowseForFolder("Select a destination path for this task:", this.txtDestinationPath.Text);
+            string strPath = Common.BrowseForFolder("Select a destination path for this task:", this.txtDestinationPath.Text);
             // An empty result means the browse was cancelled, and the current path is kept.
-            if (!string.IsNullOrEmpty(str))
+            if (!string.IsNullOrEmpty(strPath))
             {
-                this.txtDestinationPath.Text = str;
+                this.txtDestinationPath.Text = strPath;
             }
         }
 
@@ -165,21 +165,21 @@ namespace XbmcMediaMove
         {
             if (this.lsvReplacementList.SelectedIndices.Count > 0)
             {
-                int num = this.lsvReplacementList.SelectedIndices[0];
+                int intIndex = this.lsvReplacementList.SelectedIndices[0];
                 // The working list and the ListView rows are kept index-aligned. Every add,
                 // delete, move and edit changes both at the same position, and the index read from
                 // the ListView is used for the list.
-                this.mcolTempReplacementList.RemoveAt(num);
-                this.lsvReplacementList.Items.RemoveAt(num);
+                this.mcolTempReplacementList.RemoveAt(intIndex);
+                this.lsvReplacementList.Items.RemoveAt(intIndex);
                 // After a delete, the row that took the deleted one's place is selected. If the
                 // last row was deleted, the new last row is selected instead. Nothing is selected
                 // when the list becomes empty.
                 if (this.lsvReplacementList.Items.Count > 0)
                 {
-                    if (this.lsvReplacementList.Items.Count > num)
+                    if (this.lsvReplacementList.Items.Count > intIndex)
                     {
-                        this.lsvReplacementList.Items[num].Selected = true;
-                        this.lsvReplacementList.Items[num].Focused = true;
+                        this.lsvReplacementList.Items[intIndex].Selected = true;
+                        this.lsvReplacementList.Items[intIndex].Focused = true;
                     }
                     else
                     {
@@ -197,24 +197,24 @@ namespace XbmcMediaMove
         
         private void btnMoveDownReplacement_Click(object sender, EventArgs e)
         {
-            // The second test keeps the last row from moving, so num stays within the list's Count
-            // and the Insert above cannot run past the end.
+            // The second test keeps the last row from moving, so intIndex stays within the list's
+            // Count and the Insert below cannot run past the end.
             if ((this.lsvReplacementList.SelectedIndices.Count > 0) && (this.lsvReplacementList.SelectedIndices[0] < (this.lsvReplacementList.Items.Count - 1)))
             {
-                int num = this.lsvReplacementList.SelectedIndices[0] + 2;
+                int intIndex = this.lsvReplacementList.SelectedIndices[0] + 2;
                 // The list is changed before the ListView so that SelectedIndices[0] still gives
                 // the old position here and on the next line. Inserting a copy two places ahead
                 // and then removing the original moves the item down by one: with [A,B,C,D] and B
                 // selected (1), inserting at 3 gives [A,B,C,B,D], and removing at 1 gives
                 // [A,C,B,D].
-                this.mcolTempReplacementList.Insert(num, this.mcolTempReplacementList[this.lsvReplacementList.SelectedIndices[0]]);
+                this.mcolTempReplacementList.Insert(intIndex, this.mcolTempReplacementList[this.lsvReplacementList.SelectedIndices[0]]);
                 this.mcolTempReplacementList.RemoveAt(this.lsvReplacementList.SelectedIndices[0]);
                 ListViewItem item = this.lsvReplacementList.SelectedItems[0];
                 this.lsvReplacementList.Items.Remove(this.lsvReplacementList.SelectedItems[0]);
-                // After the removal, num - 1 is the old index + 1, which matches the slot the list
-                // entry moved to.
-                this.lsvReplacementList.Items.Insert(num - 1, item);
-                this.lsvReplacementList.EnsureVisible(num - 1);
+                // After the removal, intIndex - 1 is the old index + 1, which matches the slot the
+                // list entry moved to.
+                this.lsvReplacementList.Items.Insert(intIndex - 1, item);
+                this.lsvReplacementList.EnsureVisible(intIndex - 1);
             }
         }
         
