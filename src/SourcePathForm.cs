@@ -23,11 +23,11 @@ namespace XbmcMediaMove
 
         private void btnAddPath_Click(object sender, EventArgs e)
         {
-            string str = Common.BrowseForFolder("Select a source path:", string.Empty);
+            string strPath = Common.BrowseForFolder("Select a source path:", string.Empty);
             // A path is listed once; an empty result means the browse was cancelled.
-            if (!string.IsNullOrEmpty(str) && !this.lstSourcePath.Items.Contains(str))
+            if (!string.IsNullOrEmpty(strPath) && !this.lstSourcePath.Items.Contains(strPath))
             {
-                this.lstSourcePath.Items.Add(str);
+                this.lstSourcePath.Items.Add(strPath);
             }
         }
 
