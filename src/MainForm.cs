@@ -583,7 +583,7 @@ namespace XbmcMediaMove
                     {
                         elements = doc.Root.Descendants("channel").Descendants("item").Descendants("link");
                         if (elements.ToList().Count > 0) {
-                            string rsslink = elements.FirstOrDefault().Value.ToString();
+                            string rsslink = elements.FirstOrDefault().Value;
                             Regex rx = new Regex(Common.REGEX_VERSION_LINK);
                             var match = rx.Match(rsslink);
                             // Group 2 holds the whole number and group 3 the optional fraction

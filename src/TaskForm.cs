@@ -106,7 +106,7 @@ namespace XbmcMediaMove
             // The Location enum value is used as the combo index. This relies on the values
             // running from 0 in the same order as Enum.GetNames, which filled the combo above.
             this.cboLocation.SelectedIndex = (int)AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Location;
-            this.txtFileTypes.Text = string.Join(Common.DISPLAY_SEPARATOR.ToString(), AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Types.ToArray());
+            this.txtFileTypes.Text = string.Join(Common.DISPLAY_SEPARATOR, AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].Types.ToArray());
             this.nudMinSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MinSize;
             this.nudMaxSize.Value = AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MaxSize;
             this.lblMinRealSize.Text = string.Format(Common.REAL_SIZE_FORMAT, Common.ConvertSizeToSpacedString((long)(AppProperties<Settings>.Settings.Default.TaskList[aintTaskIndex].MinSize * 1.048)), Common.DEFAULT_SIZE_UNIT_TEXT);
